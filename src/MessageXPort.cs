@@ -146,7 +146,7 @@ namespace FenbeVex
         public static string GetSubnetMask(string adress)
         {
           
-            return LukeSkywalker.IPNetwork.IPNetwork.Parse(adress).Netmask.ToString();
+            return System.Net.IPNetwork.Parse(adress).Netmask.ToString();
         }
 
         /// <summary>
@@ -311,7 +311,7 @@ namespace FenbeVex
         {
             try {
 
-               return LukeSkywalker.IPNetwork.IPNetwork.Parse(adress, masqueNetWork).Cidr;
+               return System.Net.IPNetwork.Parse(adress, masqueNetWork).Cidr;
             }
             catch(Exception)
             {

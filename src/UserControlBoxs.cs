@@ -236,7 +236,8 @@ namespace FenbeVex
         {
             isStartDetection = true;
             RefreshChampsConfiguration(false);
-            bs = new BindingSource();
+            // Typed from the start: Mono's grid binds its columns to the type known at this point.
+            bs = new BindingSource(typeof(Box), "");
 
             dataGridViewBoxesDetectees.AutoGenerateColumns = false;
             dataGridViewBoxesDetectees.DataSource = bs;

@@ -16,6 +16,13 @@ namespace FenbeVex
     public class ucConfigIP : UserControl
     {
         private delegate void MettreAJourListeHandler();
+        private delegate void AddTextHandler(TextBox textBox, string message);
+        private delegate void EnableButtonHandler(Button btn, bool enabled);
+        private delegate void MajTextHandler(TextBox textBox, string texte);
+        private delegate void AddItemHandler(ListView liste, ListViewItem elem);
+        private delegate void MajLabelHandler(Label label, string texte);
+        private delegate void ControlVisibleHandler(Control control, bool visible);
+        private delegate void ProgressValueHandler(ProgressBar progressBar, int valeur);
 
         public ucConfigIP()
         {
@@ -264,7 +271,8 @@ namespace FenbeVex
             ControlVisibleDelegate += new ControlVisibleHandler(SetControlVisible);
             ProgressValueDelegate += new ProgressValueHandler(SetProgressValue);
             this.mettreAJourListe = new MettreAJourListeHandler(this.MettreAJourListe);
-            unitsSource = new BindingSource();
+            // Typed from the start: Mono's grid binds its columns to the type known at this point.
+            unitsSource = new BindingSource(typeof(XPort), "");
             // Only the designer columns are shown. Each is bound to an XPort property through
             // DataPropertyName.
             dataGridViewUnitsDetectees.AutoGenerateColumns = false;
