@@ -237,6 +237,7 @@ namespace FenbeVex
             this.textBoxPortHTTP.Name = "textBoxPortHTTP";
             this.textBoxPortHTTP.Size = new System.Drawing.Size(100, 20);
             this.textBoxPortHTTP.TabIndex = 10;
+            this.textBoxPortHTTP.TextChanged += new System.EventHandler(this.textBoxPortHTTP_TextChanged);
             // 
             // labelPortWeb
             // 
