@@ -464,7 +464,8 @@ namespace FenbeVex
 
                 // Wait 0.5 seconds for a reply.
                 // Send the ping.
-                PingReply reply = pingSender.Send(textBoxDépart.Text, masterServerTimeout, bmsg, options);
+                // The text is zero-padded, which a string address would read as octal.
+                PingReply reply = pingSender.Send(new IPAddress(textBoxDépart.Text.Split('.').Select(byte.Parse).ToArray()), masterServerTimeout, bmsg, options);
 
                 // The reply if there is...
                 if (reply.Status == IPStatus.Success)
