@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace FenbeVex.Tests
+{
+    public class UnitTests
+    {
+        static byte[] F9(byte lastByte, string password, byte serialInterface, int port)
+        {
+            byte[] reply = new byte[124];
+            reply[3] = 0xF9;
+            new byte[] { 127, 0, 0, lastByte }.CopyTo(reply, 4);
+            reply[10] = 8;
+            Encoding.ASCII.GetBytes(password).CopyTo(reply, 12);
+            reply[20] = serialInterface;
+            reply[24] = (byte)(port & 0xFF);
+            reply[25] = (byte)(port >> 8);
+            return reply;
+        }
+
+        static byte[] F7(byte type, byte macEnd)
+        {
+            byte[] reply = new byte[30];
+            reply[3] = 0xF7;
+            reply[20] = type;
+            new byte[] { 0x00, 0x20, 0x4A, 0, 0, macEnd }.CopyTo(reply, 24);
+            return reply;
+        }
+
+        /// <summary>
+        /// Two units with an IP (127.0.0.2 with a password, 127.0.0.3 without) and one that has none.
+        /// </summary>
+        static IEnumerable<Tuple<string, byte[]>> Answer(byte[] message, IPAddress to)
+        {
+            bool broadcast = to.Equals(IPAddress.Broadcast);
+            if (message[3] == 0xF8 && broadcast)
+            {
+                yield return Tuple.Create("127.0.0.2", F9(2, "abcd", 0x4C, 10001));
+                yield return Tuple.Create("127.0.0.3", F9(3, "", 0x4F, 10002));
+            }
+            if (message[3] == 0xF6 && (broadcast || to.ToString() == "127.0.0.2"))
+            {
+                yield return Tuple.Create("127.0.0.2", F7(0, 1));
+            }
+            if (message[3] == 0xF6 && (broadcast || to.ToString() == "127.0.0.3"))
+            {
+                yield return Tuple.Create("127.0.0.3", F7(1, 2));
+            }
+            if (message[3] == 0xF6 && broadcast)
+            {
+                yield return Tuple.Create("127.0.0.2", F7(0, 3));
+            }
+        }
+
+        static void Detect(Action<ucConfigIP, FakeDevice> test)
+        {
+            XPort.NetworkInterfaceSelected = null;
+            using (FakeDevice device = new FakeDevice(30718, Answer, "127.0.0.2", "127.0.0.3", "127.0.0.4"))
+            using (Form form = new Form())
+            {
+                ucConfigIP units = new ucConfigIP();
+                form.Controls.Add(units);
+                form.Show();
+                FakeDevice.Pump(() => FakeDevice.Field<Thread>(units, "thDetection") == null);
+                test(units, device);
+            }
+        }
+
+        [Fact]
+        public void DetectionListsUnitsWithTheirSettingsAndUnitsKnownOnlyByMac()
+        {
+            Detect((units, device) =>
+            {
+                List<XPort> list = FakeDevice.Field<List<XPort>>(units, "units");
+
+                Assert.Equal(new[] { "00-20-4A-00-00-01", "00-20-4A-00-00-02", "00-20-4A-00-00-03" }, list.Select(x => x.AdresseMAC));
+                Assert.Equal(new[] { "127.0.0.2", "127.0.0.3", "" }, list.Select(x => x.AdresseIP));
+                Assert.Equal(new[] { "127.0.0.2", "127.0.0.3", "127.0.0.2" }, list.Select(x => x.RealIPAddress));
+                Assert.Equal(new[] { "255.255.255.0", "255.255.255.0", null }, list.Select(x => x.AdresseMask));
+                Assert.Equal(new int?[] { 10001, 10002, null }, list.Select(x => x.PortComm));
+                Assert.Equal(new[] { "Comete FX", "MOD-Wifi", "Comete FX" }, list.Select(x => x.Type));
+                Assert.Equal("abcd", Encoding.ASCII.GetString(list[0].Password));
+            });
+        }
+
+        [Fact]
+        public void ConfiguringAUnitAsksItsOldPasswordThenSendsTheNewSettingsToIt()
+        {
+            Detect((units, device) =>
+            {
+                DataGridView grid = FakeDevice.Field<DataGridView>(units, "dataGridViewUnitsDetectees");
+                Func<string, TextBox> box = name => FakeDevice.Field<TextBox>(units, name);
+
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                Assert.True(box("textBoxOldPassword").Enabled);
+                Assert.False(box("textBoxConfigAdresseIP").Enabled);
+                box("textBoxOldPassword").Text = "abce";
+                Assert.False(box("textBoxConfigAdresseIP").Enabled);
+                box("textBoxOldPassword").Text = "abcd";
+                Assert.True(box("textBoxConfigAdresseIP").Enabled);
+
+                grid.ClearSelection();
+                grid.Rows[1].Selected = true;
+                Assert.False(box("textBoxOldPassword").Enabled);
+                Assert.Equal("RS 485", FakeDevice.Field<ComboBox>(units, "comboBoxConfigMode").Text);
+                box("textBoxConfigAdresseIP").Text = "127.0.0.4";
+                box("textBoxConfigPort").Text = "10005";
+                FakeDevice.Field<Button>(units, "buttonConfigOK").PerformClick();
+
+                KeyValuePair<IPAddress, byte[]> frame = device.Received.Last();
+                Assert.Equal("127.0.0.3", frame.Key.ToString());
+                Assert.Equal(new byte[] { 0, 0, 0, 0xFD, 127, 0, 0, 4 }, frame.Value.Take(8));
+                Assert.Equal(new byte[] { 0x4F, 0, 0, 0, 0x15, 0x27 }, frame.Value.Skip(20).Take(6));
+            });
+        }
+
+        [Fact]
+        public void AssigningAnIpByMacSendsItToTheUnitThenConfiguresIt()
+        {
+            Detect((units, device) =>
+            {
+                FakeDevice.Field<ToolStripButton>(units, "toolStripButton2").PerformClick();
+                FakeDevice.Field<TextBox>(units, "textBoxMacAdresse").Text = "00-20-4A-00-00-03";
+                FakeDevice.Field<TextBox>(units, "textBoxNouvelleAdresseIP").Text = "127.0.0.4";
+                FakeDevice.Field<Button>(units, "buttonEnvoyer").PerformClick();
+
+                byte[] ipSetup = device.Received.Single(x => x.Value[3] == 0xFC).Value;
+                Assert.Equal("IP-SETUP", Encoding.ASCII.GetString(ipSetup, 4, 8));
+                Assert.Equal(new byte[] { 0, 3, 127, 0, 0, 4 }, ipSetup.Skip(14));
+                KeyValuePair<IPAddress, byte[]> configuration = device.Received.Single(x => x.Value[3] == 0xFD);
+                Assert.Equal("127.0.0.4", configuration.Key.ToString());
+            });
+        }
+    }
+}
