@@ -6,6 +6,9 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 
+// The tests share the devices' ports and the display: one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace FenbeVex.Tests
 {
     /// <summary>
@@ -76,6 +79,20 @@ namespace FenbeVex.Tests
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
+        }
+
+        /// <summary>
+        /// Shows the units tab in the form and waits for the end of the detection that its Load
+        /// starts (the only place that sets the progress to 100).
+        /// </summary>
+        public static ucConfigIP ShowUnits(Form form)
+        {
+            XPort.NetworkInterfaceSelected = null;
+            ucConfigIP units = new ucConfigIP();
+            form.Controls.Add(units);
+            form.Show();
+            Pump(() => Field<ProgressBar>(units, "progressBarAvancement").Value == 100 && Field<Thread>(units, "thDetection") == null);
+            return units;
         }
 
         public static T Field<T>(object owner, string name)

@@ -1,4 +1,3 @@
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,14 +7,9 @@ namespace FenbeVex.Tests
     {
         static void Open(System.Action<ucConfigIP> test)
         {
-            XPort.NetworkInterfaceSelected = null;
             using (Form form = new Form())
             {
-                ucConfigIP units = new ucConfigIP();
-                form.Controls.Add(units);
-                form.Show();
-                FakeDevice.Pump(() => FakeDevice.Field<Thread>(units, "thDetection") == null);
-                test(units);
+                test(FakeDevice.ShowUnits(form));
             }
         }
 

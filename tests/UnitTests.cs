@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -60,15 +59,10 @@ namespace FenbeVex.Tests
 
         static void Detect(Action<ucConfigIP, FakeDevice> test)
         {
-            XPort.NetworkInterfaceSelected = null;
             using (FakeDevice device = new FakeDevice(30718, Answer, "127.0.0.2", "127.0.0.3", "127.0.0.4"))
             using (Form form = new Form())
             {
-                ucConfigIP units = new ucConfigIP();
-                form.Controls.Add(units);
-                form.Show();
-                FakeDevice.Pump(() => FakeDevice.Field<Thread>(units, "thDetection") == null);
-                test(units, device);
+                test(FakeDevice.ShowUnits(form), device);
             }
         }
 
@@ -114,7 +108,7 @@ namespace FenbeVex.Tests
                 box("textBoxConfigPort").Text = "10005";
                 FakeDevice.Field<Button>(units, "buttonConfigOK").PerformClick();
 
-                KeyValuePair<IPAddress, byte[]> frame = device.Received.Last();
+                KeyValuePair<IPAddress, byte[]> frame = device.Received.Single(x => x.Value[3] == 0xFD);
                 Assert.Equal("127.0.0.3", frame.Key.ToString());
                 Assert.Equal(new byte[] { 0, 0, 0, 0xFD, 127, 0, 0, 4 }, frame.Value.Take(8));
                 Assert.Equal(new byte[] { 0x4F, 0, 0, 0, 0x15, 0x27 }, frame.Value.Skip(20).Take(6));
