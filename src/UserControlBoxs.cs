@@ -94,6 +94,12 @@ namespace FenbeVex
             }
             catch (Exception ex)
             {
+                // The list and the buttons come back with what was read before the error.
+                if (IsHandleCreated)
+                {
+                    this.Invoke(mettreAJourListe);
+                    MessageBox.Show(ex.Message);
+                }
             }
             finally
             {

@@ -37,10 +37,10 @@ namespace FenbeVex.Tests
             }
         }
 
-        static void Detect(Action<UserControlBoxs, FakeDevice> test)
+        static void Detect(Action<UserControlBoxs, FakeDevice> test, Func<byte[], IPAddress, IEnumerable<Tuple<string, byte[]>>> answer = null)
         {
             XPort.NetworkInterfaceSelected = null;
-            using (FakeDevice device = new FakeDevice(8088, Answer, "127.0.0.2"))
+            using (FakeDevice device = new FakeDevice(8088, answer ?? Answer, "127.0.0.2"))
             using (Form form = new Form())
             {
                 UserControlBoxs boxes = new UserControlBoxs();
@@ -63,6 +63,31 @@ namespace FenbeVex.Tests
                 Assert.Equal("127.0.0.2", list[0].adresseIPRéelle);
                 Assert.Equal("DETECT BOX", Encoding.ASCII.GetString(device.Received[0].Value));
             });
+        }
+
+        [Fact]
+        public void DetectionThatFailsShowsWhyAndCanRunAgain()
+        {
+            int dialogs = 0;
+            using (Timer close = new Timer { Interval = 100 })
+            {
+                // Closes the error message, which waits for the user.
+                close.Tick += (sender, e) =>
+                {
+                    foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
+                    {
+                        dialogs++;
+                        dialog.Close();
+                    }
+                };
+                close.Start();
+                Detect((boxes, device) =>
+                {
+                    Assert.Equal(1, dialogs);
+                    Assert.True(FakeDevice.Field<Button>(boxes, "buttonLancerDetection").Enabled);
+                    Assert.Equal(2, FakeDevice.Field<DataGridView>(boxes, "dataGridViewBoxesDetectees").Rows.Count);
+                }, (message, to) => Answer(message, to).Concat(new[] { Tuple.Create("127.0.0.2", Encoding.ASCII.GetBytes("BOX|1;10.0.0.7")) }));
+            }
         }
 
         [Fact]
