@@ -162,7 +162,7 @@ namespace FenbeVex
                     adresseMACFormated += _macAdresse[i].ToString("x02").ToUpper() + "-";
                 }
 
-                return adresseMACFormated.Substring(0, adresseMACFormated.Length - 1);
+                return adresseMACFormated.TrimEnd('-');
             }
         }
 
