@@ -179,10 +179,9 @@ namespace FenbeVex
         {
             try
             {
-                // Both lists are shared with the UI thread and are emptied at the start of every
-                // pass.
+                // The grid keeps the previous list until MettreAJourListe binds this new one.
                 reponses.Clear();
-                units.Clear();
+                units = new List<XPort>();
                 ///Si on redémarre juste après une configuration, 
                 ///attendre pour laisser à l'unité le temps de se re-connecter
                 if (attente)
@@ -212,21 +211,28 @@ namespace FenbeVex
                         AssignerAdressesMac(xp);
                         MessageXPort.TraiterMessages(ref units, reponses, xp);
                     }
-                if (units.Any(x => x.AdresseMAC != "" || x.AdresseMAC != "00-00-00-00-00-00"))
+                if (units.Any(x => x.AdresseMAC != "" && x.AdresseMAC != "00-00-00-00-00-00"))
                 {
                     ModulesHorsNetWork();
                     MessageXPort.TraiterMessages(ref units, reponses, null);
                 }
-                // The success path ends here. Any exception skips it and leaves the list and
-                // button1 as they are.
                 AfficherRésultat();
             }
-            catch (Exception) { return; }
+            catch (Exception ex)
+            {
+                // An interrupted pass leaves the list to the pass that replaced it.
+                if (ex is ThreadInterruptedException || !IsHandleCreated) return;
+                Invoke(this.mettreAJourListe);
+                Invoke(this.EnableButtonDelegate, new object[] { button1, true });
+                Invoke(this.MajTextDelegate, new object[] { textBoxAvancement, ex.Message });
+                return;
+            }
             finally
             {
 
-                // Clearing the reference lets buttonRestart_Click start a new detection.
-                thDetection = null;
+                // Clearing the reference lets buttonRestart_Click start a new detection, unless a
+                // newer pass already holds it.
+                if (thDetection == Thread.CurrentThread) thDetection = null;
             }
         }
 
@@ -708,15 +714,15 @@ namespace FenbeVex
 
         private bool EstAdresseMacValide(string adresseMac)
         {
-            // Six hyphen-separated pairs, checked against the end of the text.
-            Regex adresseMacRegex = new Regex(@"[a-f A-F 0-9][a-f A-F 0-9]-[a-f A-F 0-9][a-f A-F 0-9]-[a-f A-F 0-9][a-f A-F 0-9]-[a-f A-F 0-9][a-f A-F 0-9]-[a-f A-F 0-9][a-f A-F 0-9]-[a-f A-F 0-9][a-f A-F 0-9]$");
+            // Six hyphen-separated pairs, the whole text.
+            Regex adresseMacRegex = new Regex(@"^[a-f A-F 0-9][a-f A-F 0-9]-[a-f A-F 0-9][a-f A-F 0-9]-[a-f A-F 0-9][a-f A-F 0-9]-[a-f A-F 0-9][a-f A-F 0-9]-[a-f A-F 0-9][a-f A-F 0-9]-[a-f A-F 0-9][a-f A-F 0-9]$");
             return adresseMacRegex.IsMatch(adresseMac);
         }
         private bool EstAdresseIPValide(string adresseIP)
         {
             adresseIP = FormaterIP(adresseIP);
-            Regex adresseIPRegex = new Regex(@"[0-9][0-9][0-9]\.[0-9][0-9][0-9]\.[0-9][0-9][0-9]\.[0-9][0-9][0-9]$");
-            return adresseIPRegex.IsMatch(adresseIP) && !adresseIP.EndsWith(".000");
+            Regex adresseIPRegex = new Regex(@"^[0-9][0-9][0-9]\.[0-9][0-9][0-9]\.[0-9][0-9][0-9]\.[0-9][0-9][0-9]$");
+            return adresseIPRegex.IsMatch(adresseIP) && !adresseIP.EndsWith(".000") && adresseIP.Split('.').All(x => int.Parse(x) <= 255);
         }
 
         #region Textbox modif

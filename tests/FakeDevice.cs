@@ -83,7 +83,7 @@ namespace FenbeVex.Tests
 
         /// <summary>
         /// Shows the units tab in the form and waits for the end of the detection that its Load
-        /// starts (the only place that sets the progress to 100).
+        /// starts, which enables the refresh button again.
         /// </summary>
         public static ucConfigIP ShowUnits(Form form)
         {
@@ -91,7 +91,7 @@ namespace FenbeVex.Tests
             ucConfigIP units = new ucConfigIP();
             form.Controls.Add(units);
             form.Show();
-            Pump(() => Field<ProgressBar>(units, "progressBarAvancement").Value == 100 && Field<Thread>(units, "thDetection") == null);
+            Pump(() => Field<Button>(units, "button1").Enabled && Field<Thread>(units, "thDetection") == null);
             return units;
         }
 

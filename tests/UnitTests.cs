@@ -57,9 +57,9 @@ namespace FenbeVex.Tests
             }
         }
 
-        static void Detect(Action<ucConfigIP, FakeDevice> test)
+        static void Detect(Action<ucConfigIP, FakeDevice> test, Func<byte[], IPAddress, IEnumerable<Tuple<string, byte[]>>> answer = null)
         {
-            using (FakeDevice device = new FakeDevice(30718, Answer, "127.0.0.2", "127.0.0.3", "127.0.0.4"))
+            using (FakeDevice device = new FakeDevice(30718, answer ?? Answer, "127.0.0.2", "127.0.0.3", "127.0.0.4"))
             using (Form form = new Form())
             {
                 test(FakeDevice.ShowUnits(form), device);
@@ -81,6 +81,20 @@ namespace FenbeVex.Tests
                 Assert.Equal(new[] { "Comete FX", "MOD-Wifi", "Comete FX" }, list.Select(x => x.Type));
                 Assert.Equal("abcd", Encoding.ASCII.GetString(list[0].Password));
             });
+        }
+
+        [Fact]
+        public void DetectionThatFailsShowsWhyAndCanRunAgain()
+        {
+            // A reply to the first pass that comes late, during the second one.
+            Func<byte[], IPAddress, IEnumerable<Tuple<string, byte[]>>> late = (message, to) =>
+                to.ToString() == "127.0.0.2" && message[3] == 0xF6 ? Answer(message, to).Concat(new[] { Tuple.Create("127.0.0.4", F9(4, "", 0x4C, 10004)) }) : Answer(message, to);
+            Detect((units, device) =>
+            {
+                Assert.True(FakeDevice.Field<Button>(units, "button1").Enabled);
+                Assert.True(FakeDevice.Field<DataGridView>(units, "dataGridViewUnitsDetectees").Enabled);
+                Assert.NotEqual("", FakeDevice.Field<TextBox>(units, "textBoxAvancement").Text);
+            }, late);
         }
 
         [Fact]
@@ -121,15 +135,25 @@ namespace FenbeVex.Tests
             Detect((units, device) =>
             {
                 FakeDevice.Field<ToolStripButton>(units, "toolStripButton2").PerformClick();
-                FakeDevice.Field<TextBox>(units, "textBoxMacAdresse").Text = "00-20-4A-00-00-03";
+                Button send = FakeDevice.Field<Button>(units, "buttonEnvoyer");
+                FakeDevice.Field<TextBox>(units, "textBoxMacAdresse").Text = "11-00-20-4A-00-00-03";
                 FakeDevice.Field<TextBox>(units, "textBoxNouvelleAdresseIP").Text = "127.0.0.4";
-                FakeDevice.Field<Button>(units, "buttonEnvoyer").PerformClick();
+                Assert.False(send.Enabled);
+                FakeDevice.Field<TextBox>(units, "textBoxMacAdresse").Text = "00-20-4A-00-00-03";
+                FakeDevice.Field<TextBox>(units, "textBoxNouvelleAdresseIP").Text = "127.0.0.300";
+                Assert.False(send.Enabled);
+                FakeDevice.Field<TextBox>(units, "textBoxNouvelleAdresseIP").Text = "127.0.0.4";
+                send.PerformClick();
 
                 byte[] ipSetup = device.Received.Single(x => x.Value[3] == 0xFC).Value;
                 Assert.Equal("IP-SETUP", Encoding.ASCII.GetString(ipSetup, 4, 8));
                 Assert.Equal(new byte[] { 0, 3, 127, 0, 0, 4 }, ipSetup.Skip(14));
                 KeyValuePair<IPAddress, byte[]> configuration = device.Received.Single(x => x.Value[3] == 0xFD);
                 Assert.Equal("127.0.0.4", configuration.Key.ToString());
+
+                // While the refresh that follows waits for the unit, the grid keeps the list it shows.
+                FakeDevice.Pump(() => FakeDevice.Field<TextBox>(units, "textBoxAvancement").Text == "Updating current modules...");
+                Assert.Equal(3, FakeDevice.Field<BindingSource>(units, "unitsSource").Count);
             });
         }
     }
