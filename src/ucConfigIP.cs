@@ -369,7 +369,18 @@ namespace FenbeVex
             for (int i = 0; i < 4; ++i)
             {
                 // Send the ping.
-                PingReply reply = pingSender.Send(args[0], masterServerTimeout, bmsg, options);
+                PingReply reply;
+                try
+                {
+                    reply = pingSender.Send(args[0], masterServerTimeout, bmsg, options);
+                }
+                catch (Exception ex)
+                {
+                    // For example a host name that cannot be resolved.
+                    Invoke(this.AddTextDelegate, new object[] { textBoxResultatPing, (ex.InnerException ?? ex).Message + "\r\n" });
+                    Invoke(this.EnableButtonDelegate, new object[] { buttonPing, true });
+                    return;
+                }
 
                 // The reply if there is...
                 if (reply.Status == IPStatus.Success)
@@ -472,6 +483,7 @@ namespace FenbeVex
                 // Send the ping.
                 // The text is zero-padded, which a string address would read as octal.
                 PingReply reply = pingSender.Send(new IPAddress(textBoxDépart.Text.Split('.').Select(byte.Parse).ToArray()), masterServerTimeout, bmsg, options);
+                pingSender.Dispose();
 
                 // The reply if there is...
                 if (reply.Status == IPStatus.Success)
@@ -532,7 +544,7 @@ namespace FenbeVex
             {
                 if (iAdresse_IP[e] > 255)
                 {
-                    iAdresse_IP[e] = 1;
+                    iAdresse_IP[e] = 0;
                     iAdresse_IP[e - 1]++;
                 }
             }
@@ -584,7 +596,7 @@ namespace FenbeVex
         {
             if (threadScanner != null)
             {
-                threadScanner.Suspend();
+                threadScanner.Abort();
             }
             buttonArrêter.Enabled = false;
             buttonDémarrer.Enabled = true;

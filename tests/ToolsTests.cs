@@ -27,6 +27,12 @@ namespace FenbeVex.Tests
                 string result = FakeDevice.Field<TextBox>(units, "textBoxResultatPing").Text;
                 Assert.Contains("Réponse de 127.0.0.1 : octets=32", result);
                 Assert.Contains("reçus = 4, perdus = 0", result);
+
+                FakeDevice.Field<TextBox>(units, "textBoxPing").Text = "no such host";
+                ping.PerformClick();
+                FakeDevice.Pump(() => ping.Enabled);
+                Assert.True(ping.Enabled);
+                Assert.DoesNotContain("Réponse", FakeDevice.Field<TextBox>(units, "textBoxResultatPing").Text);
             });
         }
 
@@ -36,7 +42,7 @@ namespace FenbeVex.Tests
             Open(units =>
             {
                 Assert.Equal("010.002.000.001", FakeDevice.Call(units, "FormaterIP", "10.2.0.1"));
-                Assert.Equal("010.020.001.001", FakeDevice.Call(units, "IncrémenterAdresseIP", "010.020.000.255"));
+                Assert.Equal("010.020.001.000", FakeDevice.Call(units, "IncrémenterAdresseIP", "010.020.000.255"));
 
                 FakeDevice.Field<ToolStripMenuItem>(units, "scanIPToolStripMenuItem").PerformClick();
                 FakeDevice.Field<TextBox>(units, "textBoxDépart").Text = "127.0.0.0";
@@ -47,6 +53,13 @@ namespace FenbeVex.Tests
 
                 Assert.Equal("127.000.000.001", FakeDevice.Field<TextBox>(units, "textBoxDépart").Text);
                 Assert.Matches(@"^Poste:\S+ 127\.000\.000\.001 \[SUCCES\]\r\n$", FakeDevice.Field<TextBox>(units, "textBoxRésultatScanner").Text);
+
+                // Stop ends the scan, which a new start does not resume.
+                FakeDevice.Field<TextBox>(units, "textBoxArrivée").Text = "127.0.255.255";
+                start.PerformClick();
+                FakeDevice.Pump(() => FakeDevice.Field<TextBox>(units, "textBoxDépart").Text != "127.000.000.001");
+                FakeDevice.Field<Button>(units, "buttonArrêter").PerformClick();
+                Assert.True(FakeDevice.Field<System.Threading.Thread>(units, "threadScanner").Join(5000));
             });
         }
     }
