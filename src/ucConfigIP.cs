@@ -225,7 +225,6 @@ namespace FenbeVex
                 Invoke(this.mettreAJourListe);
                 Invoke(this.EnableButtonDelegate, new object[] { button1, true });
                 Invoke(this.MajTextDelegate, new object[] { textBoxAvancement, ex.Message });
-                return;
             }
             finally
             {
