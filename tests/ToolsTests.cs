@@ -48,8 +48,11 @@ namespace FenbeVex.Tests
                 FakeDevice.Field<TextBox>(units, "textBoxDépart").Text = "127.0.0.0";
                 FakeDevice.Field<TextBox>(units, "textBoxArrivée").Text = "127.0.0.1";
                 Button start = FakeDevice.Field<Button>(units, "buttonDémarrer");
+                Button stop = FakeDevice.Field<Button>(units, "buttonArrêter");
                 start.PerformClick();
-                FakeDevice.Pump(() => start.Enabled);
+                // The scan ends by enabling Start, then disabling Stop: wait for both, or the
+                // second scan's Stop button would be disabled by the end of the first.
+                FakeDevice.Pump(() => start.Enabled && !stop.Enabled);
 
                 Assert.Equal("127.000.000.001", FakeDevice.Field<TextBox>(units, "textBoxDépart").Text);
                 Assert.Matches(@"^Poste:\S+ 127\.000\.000\.001 \[SUCCES\]\r\n$", FakeDevice.Field<TextBox>(units, "textBoxRésultatScanner").Text);
@@ -58,8 +61,10 @@ namespace FenbeVex.Tests
                 FakeDevice.Field<TextBox>(units, "textBoxArrivée").Text = "127.0.255.255";
                 start.PerformClick();
                 FakeDevice.Pump(() => FakeDevice.Field<TextBox>(units, "textBoxDépart").Text != "127.000.000.001");
-                FakeDevice.Field<Button>(units, "buttonArrêter").PerformClick();
-                Assert.True(FakeDevice.Field<System.Threading.Thread>(units, "threadScanner").Join(5000));
+                System.Threading.Thread scan = FakeDevice.Field<System.Threading.Thread>(units, "threadScanner");
+                stop.PerformClick();
+                FakeDevice.Pump(() => !scan.IsAlive, 5);
+                Assert.False(scan.IsAlive);
             });
         }
     }
