@@ -1188,11 +1188,11 @@ namespace FenbeVex
             this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
             this.buttonHardwareNotlisted = new System.Windows.Forms.Button();
             this.dataGridViewUnitsDetectees = new System.Windows.Forms.DataGridView();
-            this.ColumnSerialNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnAdresseMAC = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColumnRealIPAddress = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ColumnAdresseIP = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.ColumnWebPort = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.ColumnHttps = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnPortComm = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ColumnAdresseMask = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.toolStrip1.SuspendLayout();
             this.contextMenuStripConfiguration.SuspendLayout();
             this.panelPing.SuspendLayout();
@@ -1783,11 +1783,11 @@ namespace FenbeVex
             this.dataGridViewUnitsDetectees.BackgroundColor = System.Drawing.SystemColors.ButtonHighlight;
             this.dataGridViewUnitsDetectees.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridViewUnitsDetectees.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.ColumnSerialNumber,
+            this.ColumnAdresseMAC,
             this.ColumnRealIPAddress,
             this.ColumnAdresseIP,
-            this.ColumnWebPort,
-            this.ColumnHttps});
+            this.ColumnPortComm,
+            this.ColumnAdresseMask});
             resources.ApplyResources(this.dataGridViewUnitsDetectees, "dataGridViewUnitsDetectees");
             this.dataGridViewUnitsDetectees.Name = "dataGridViewUnitsDetectees";
             this.dataGridViewUnitsDetectees.ReadOnly = true;
@@ -1797,13 +1797,13 @@ namespace FenbeVex
             this.dataGridViewUnitsDetectees.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridViewUnitsDetectees_DataError);
             this.dataGridViewUnitsDetectees.SelectionChanged += new System.EventHandler(this.dataGridViewUnitsDetectees_SelectionChanged);
             // 
-            // ColumnSerialNumber
+            // ColumnAdresseMAC
             // 
-            this.ColumnSerialNumber.DataPropertyName = "AdresseMAC";
-            this.ColumnSerialNumber.FillWeight = 143.2745F;
-            resources.ApplyResources(this.ColumnSerialNumber, "ColumnSerialNumber");
-            this.ColumnSerialNumber.Name = "ColumnSerialNumber";
-            this.ColumnSerialNumber.ReadOnly = true;
+            this.ColumnAdresseMAC.DataPropertyName = "AdresseMAC";
+            this.ColumnAdresseMAC.FillWeight = 143.2745F;
+            resources.ApplyResources(this.ColumnAdresseMAC, "ColumnAdresseMAC");
+            this.ColumnAdresseMAC.Name = "ColumnAdresseMAC";
+            this.ColumnAdresseMAC.ReadOnly = true;
             // 
             // ColumnRealIPAddress
             // 
@@ -1820,22 +1820,22 @@ namespace FenbeVex
             this.ColumnAdresseIP.Name = "ColumnAdresseIP";
             this.ColumnAdresseIP.ReadOnly = true;
             // 
-            // ColumnWebPort
+            // ColumnPortComm
             // 
-            this.ColumnWebPort.DataPropertyName = "portComm";
-            this.ColumnWebPort.FillWeight = 38.6869F;
-            resources.ApplyResources(this.ColumnWebPort, "ColumnWebPort");
-            this.ColumnWebPort.Name = "ColumnWebPort";
-            this.ColumnWebPort.ReadOnly = true;
+            this.ColumnPortComm.DataPropertyName = "portComm";
+            this.ColumnPortComm.FillWeight = 38.6869F;
+            resources.ApplyResources(this.ColumnPortComm, "ColumnPortComm");
+            this.ColumnPortComm.Name = "ColumnPortComm";
+            this.ColumnPortComm.ReadOnly = true;
             // 
-            // ColumnHttps
+            // ColumnAdresseMask
             // 
-            this.ColumnHttps.DataPropertyName = "AdresseMask";
-            this.ColumnHttps.FillWeight = 103.9951F;
-            resources.ApplyResources(this.ColumnHttps, "ColumnHttps");
-            this.ColumnHttps.Name = "ColumnHttps";
-            this.ColumnHttps.ReadOnly = true;
-            this.ColumnHttps.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.ColumnAdresseMask.DataPropertyName = "AdresseMask";
+            this.ColumnAdresseMask.FillWeight = 103.9951F;
+            resources.ApplyResources(this.ColumnAdresseMask, "ColumnAdresseMask");
+            this.ColumnAdresseMask.Name = "ColumnAdresseMask";
+            this.ColumnAdresseMask.ReadOnly = true;
+            this.ColumnAdresseMask.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             // 
             // ucConfigIP
             // 
@@ -1958,11 +1958,11 @@ namespace FenbeVex
         private System.Windows.Forms.Button buttonHardwareNotlisted;
         private System.Windows.Forms.TextBox textBoxConfigMasque;
         private System.Windows.Forms.DataGridView dataGridViewUnitsDetectees;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnSerialNumber;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnAdresseMAC;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnRealIPAddress;
         private System.Windows.Forms.DataGridViewTextBoxColumn ColumnAdresseIP;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnWebPort;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnHttps;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnPortComm;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColumnAdresseMask;
         private System.Windows.Forms.TextBox textBoxOldPassword;
         private System.Windows.Forms.Label labelOldPassword;
         private System.Windows.Forms.GroupBox groupBox2;
