@@ -16,9 +16,9 @@ namespace FenbeVex
         /// A null addressIPUnit broadcasts; a null addressNetworkInterface sends from every IPv4
         /// address found.
         /// </summary>
-        public void  SNCT_SendBroadcast(out List<UpdResponse> DevicesList,byte[] data, IPAddress addressIPUnit = null, IPAddress addressNetworkInterface = null,int PORT_LANTRONIX_RECEPTION = 30718,int receiveTimeout = 1000)
+        public void  SNCT_SendBroadcast(out List<UdpResponse> DevicesList,byte[] data, IPAddress addressIPUnit = null, IPAddress addressNetworkInterface = null,int PORT_LANTRONIX_RECEPTION = 30718,int receiveTimeout = 1000)
         {
-            DevicesList = new List<UpdResponse>();
+            DevicesList = new List<UdpResponse>();
 
             try
             {
@@ -90,7 +90,7 @@ namespace FenbeVex
                                         {
                                             try
                                             {
-                                                // A fresh buffer per reply, because each UpdResponse
+                                                // A fresh buffer per reply, because each UdpResponse
                                                 // keeps the array; unused trailing bytes stay zero,
                                                 // which the 0xF7 parsing depends on.
                                                 var receiveData = new byte[buffSize];
@@ -102,7 +102,7 @@ namespace FenbeVex
                                                     break;
                                                 }
 
-                                                DevicesList.Add(new UpdResponse
+                                                DevicesList.Add(new UdpResponse
                                                 {
                                                     Datas = receiveData,
                                                     Address = ip.Address,

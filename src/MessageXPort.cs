@@ -14,10 +14,10 @@ namespace FenbeVex
         /// reply that is too short or otherwise fails is skipped silently, and the rest are still
         /// processed.
         /// </summary>
-        public static void TraiterMessages(ref List<XPort> xports, List<UpdResponse> reponses, XPort oXport = null)
+        public static void TraiterMessages(ref List<XPort> xports, List<UdpResponse> reponses, XPort oXport = null)
         {
 
-            foreach (UpdResponse xportDatas in reponses)
+            foreach (UdpResponse xportDatas in reponses)
             {
                 try
                 {

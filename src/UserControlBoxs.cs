@@ -61,12 +61,12 @@ namespace FenbeVex
             try
             {
                 boxes = new List<Box>();
-                List<UpdResponse> updResponses = new List<UpdResponse>();
+                List<UdpResponse> udpResponses = new List<UdpResponse>();
 
                 string message = "DETECT BOX";
-                broadcastServer.SNCT_SendBroadcast(out updResponses, Encoding.ASCII.GetBytes(message), null, null, portUDP, 2000);
+                broadcastServer.SNCT_SendBroadcast(out udpResponses, Encoding.ASCII.GetBytes(message), null, null, portUDP, 2000);
 
-                foreach (UpdResponse response in updResponses)
+                foreach (UdpResponse response in udpResponses)
                 {
                     Encoding.ASCII.GetString(response.Datas);
                     string datas = Encoding.ASCII.GetString(response.Datas);
@@ -156,9 +156,9 @@ namespace FenbeVex
                     message += "|";
                     message += (textBoxLogin.Text);
 
-                    List<UpdResponse> updResponseList = new List<UpdResponse>();
+                    List<UdpResponse> udpResponseList = new List<UdpResponse>();
 
-                    broadcastServer.SNCT_SendBroadcast(out updResponseList, Encoding.ASCII.GetBytes(message), null, null, portUDP, 1000);
+                    broadcastServer.SNCT_SendBroadcast(out udpResponseList, Encoding.ASCII.GetBytes(message), null, null, portUDP, 1000);
 
                     System.Threading.Thread.Sleep(1000);
 

@@ -239,7 +239,7 @@ namespace FenbeVex
         /// <summary>
         /// Replaced by each SendBroadcast call through its out parameter.
         /// </summary>
-        List<UpdResponse> reponses = new List<UpdResponse>();
+        List<UdpResponse> reponses = new List<UdpResponse>();
         string[] args;
 
         AddTextHandler AddTextDelegate;

@@ -8,11 +8,11 @@ namespace FenbeVex.Tests
 {
     public class MessageXPortTests
     {
-        static UpdResponse Reply(params byte[] datas)
+        static UdpResponse Reply(params byte[] datas)
         {
             byte[] buffer = new byte[1024];
             datas.CopyTo(buffer, 0);
-            return new UpdResponse { Datas = datas.Length < 4 ? datas : buffer, Address = IPAddress.Loopback, AddressFrom = IPAddress.Loopback };
+            return new UdpResponse { Datas = datas.Length < 4 ? datas : buffer, Address = IPAddress.Loopback, AddressFrom = IPAddress.Loopback };
         }
 
         [Fact]
@@ -23,7 +23,7 @@ namespace FenbeVex.Tests
             new byte[] { 0x00, 0x20, 0x4A, 1, 2, 3 }.CopyTo(macReply, 24);
             List<XPort> units = new List<XPort>();
 
-            MessageXPort.TraiterMessages(ref units, new List<UpdResponse> { Reply(0, 0, 0), Reply(macReply), Reply(macReply) });
+            MessageXPort.TraiterMessages(ref units, new List<UdpResponse> { Reply(0, 0, 0), Reply(macReply), Reply(macReply) });
 
             XPort unit = Assert.Single(units);
             Assert.Equal("00-20-4A-01-02-03", unit.AdresseMAC);

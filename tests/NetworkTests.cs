@@ -23,7 +23,7 @@ namespace FenbeVex.Tests
             XPort.NetworkInterfaceSelected = null;
             using (FakeDevice device = new FakeDevice(30901, (message, to) => new[] { System.Tuple.Create("127.0.0.2", Encoding.ASCII.GetBytes("one")), System.Tuple.Create("127.0.0.2", Encoding.ASCII.GetBytes("two")) }, "127.0.0.2"))
             {
-                List<UpdResponse> replies;
+                List<UdpResponse> replies;
                 new BroadcastServer().SNCT_SendBroadcast(out replies, Encoding.ASCII.GetBytes("hello"), IPAddress.Parse("127.0.0.2"), IPAddress.Parse("127.0.0.1"), 30901, 300);
 
                 Assert.Equal(new[] { "one", "two" }, replies.Select(x => Encoding.ASCII.GetString(x.Datas).TrimEnd('\0')));

@@ -8,7 +8,7 @@ namespace FenbeVex
     /// One received datagram: the local address it arrived on, the sender, and the full 1024-byte
     /// buffer.
     /// </summary>
-    public class UpdResponse
+    public class UdpResponse
     {
        public IPAddress Address { get; set; }
        public IPAddress AddressFrom { get; set; }
