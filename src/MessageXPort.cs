@@ -42,7 +42,7 @@ namespace FenbeVex
                                     oXport.MacAdresse[5] = ByteResultats[DernierBitDifférentDe0];
                                     oXport.TypeWXPort = ByteResultats[20];
 
-                                    oXport.UaIPAdress = xportDatas.Address;
+                                    oXport.InterfaceIPAddress = xportDatas.Address;
                                     oXport.RealIPAddress = xportDatas.AddressFrom.ToString();
                                 }
                                 else
@@ -65,7 +65,7 @@ namespace FenbeVex
                                         // string, since Substring gets length -1 and the getter
                                         // catches it.
                                         newXport.IpAdress = new byte[0];
-                                        newXport.UaIPAdress = xportDatas.Address;
+                                        newXport.InterfaceIPAddress = xportDatas.Address;
                                         newXport.RealIPAddress = xportDatas.AddressFrom.ToString();
                                         xports.Add(newXport);
                                     }
@@ -93,7 +93,7 @@ namespace FenbeVex
                             xportWithConfiguration.Password[2] = ByteResultats[14];
                             xportWithConfiguration.Password[3] = ByteResultats[15];
 
-                            xportWithConfiguration.UaIPAdress = xportDatas.Address;
+                            xportWithConfiguration.InterfaceIPAddress = xportDatas.Address;
                             xportWithConfiguration.RealIPAddress = xportDatas.AddressFrom.ToString();
 
                             xports.Add(xportWithConfiguration);

@@ -34,7 +34,7 @@ namespace FenbeVex
 
         #region Properties
 
-        public IPAddress UaIPAdress { get; set; }
+        public IPAddress InterfaceIPAddress { get; set; }
         public string RealIPAddress { get; set; }
         public byte Record6
         {

@@ -112,8 +112,8 @@ namespace FenbeVex
             Invoke(this.ProgressValueDelegate, new object[] { progressBarAvancement, 77 });
             byte[] message = { 0, 1, 0, 0xF6 };
             // Unlike the two plain broadcasts, this request is aimed at the module's current IP
-            // and its UaIPAdress.
-            broadcastServer.SNCT_SendBroadcast(out reponses, message, adresseIpCourante, objXport.UaIPAdress, 30718, 1000);
+            // and its InterfaceIPAddress.
+            broadcastServer.SNCT_SendBroadcast(out reponses, message, adresseIpCourante, objXport.InterfaceIPAddress, 30718, 1000);
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace FenbeVex
                 // objXport.IpAdress must already hold the new address. DéfinirAdresseIP sets it
                 // before calling here.
                 IPAddress adresse = new IPAddress(objXport.IpAdress);
-                broadcastServer.SNCT_SendBroadcast(out reponses, trameWXport, adresse, objXport.UaIPAdress, 30718, 1000);
+                broadcastServer.SNCT_SendBroadcast(out reponses, trameWXport, adresse, objXport.InterfaceIPAddress, 30718, 1000);
                 // attente is set only if the send did not throw. It makes the next refresh wait
                 // for the module to come back.
                 attente = true;
@@ -654,7 +654,7 @@ namespace FenbeVex
                 {
                     if (ComparerTableaux(xp.MacAdresse, trameMac)) //comparaison des donnnées de l'adresse
                     {
-                        // A unit already in the list is reused so its known UaIPAdress is used for
+                        // A unit already in the list is reused so its known InterfaceIPAddress is used for
                         // the send.
                         paramPort = xp;
                         xportExist = true;
@@ -707,7 +707,7 @@ namespace FenbeVex
             // Sends the IP assignment by MAC first, then the full configuration through
             // ResetConfiguration.
             byte[] message = MessageXPort.GetTrameIPAdress(xPortCourant, textBoxNouvelleAdresseIP.Text);
-            broadcastServer.SNCT_SendBroadcast(out reponses, message, null, xPortCourant.UaIPAdress, 30718, 1000);
+            broadcastServer.SNCT_SendBroadcast(out reponses, message, null, xPortCourant.InterfaceIPAddress, 30718, 1000);
             panelMatérielNonListé.Visible = false;
             attente = true;
             // Must be set before ResetConfiguration, which sends to this address.
@@ -943,7 +943,7 @@ namespace FenbeVex
             IPAddress adresse = new IPAddress(ipDest);
             try
             {
-                broadcastServer.SNCT_SendBroadcast(out reponses, trameConfiguration, adresse, xPortToConfigure.UaIPAdress, 30718, 1000);
+                broadcastServer.SNCT_SendBroadcast(out reponses, trameConfiguration, adresse, xPortToConfigure.InterfaceIPAddress, 30718, 1000);
                 // The module restarts with its new settings, so the refresh waits 9 s first.
                 attente = true;
                 ActualiserListe();
