@@ -30,16 +30,16 @@ namespace FenbeVex
                         // given, that unit is updated in place instead of adding an entry.
                         case 0xF7:
                             {
-                                int DernierBitDifférentDe0 = GetDernierBitDifférentDeZéro(ByteResultats);
+                                int DernierOctetDifférentDe0 = GetDernierOctetDifférentDeZéro(ByteResultats);
 
                                 if (oXport != null)
                                 {
-                                    oXport.MacAdresse[0] = ByteResultats[DernierBitDifférentDe0 - 5];
-                                    oXport.MacAdresse[1] = ByteResultats[DernierBitDifférentDe0 - 4];
-                                    oXport.MacAdresse[2] = ByteResultats[DernierBitDifférentDe0 - 3];
-                                    oXport.MacAdresse[3] = ByteResultats[DernierBitDifférentDe0 - 2];
-                                    oXport.MacAdresse[4] = ByteResultats[DernierBitDifférentDe0 - 1];
-                                    oXport.MacAdresse[5] = ByteResultats[DernierBitDifférentDe0];
+                                    oXport.MacAdresse[0] = ByteResultats[DernierOctetDifférentDe0 - 5];
+                                    oXport.MacAdresse[1] = ByteResultats[DernierOctetDifférentDe0 - 4];
+                                    oXport.MacAdresse[2] = ByteResultats[DernierOctetDifférentDe0 - 3];
+                                    oXport.MacAdresse[3] = ByteResultats[DernierOctetDifférentDe0 - 2];
+                                    oXport.MacAdresse[4] = ByteResultats[DernierOctetDifférentDe0 - 1];
+                                    oXport.MacAdresse[5] = ByteResultats[DernierOctetDifférentDe0];
                                     oXport.TypeWXPort = ByteResultats[20];
 
                                     oXport.InterfaceIPAddress = xportDatas.Address;
@@ -49,12 +49,12 @@ namespace FenbeVex
                                 {
                                     XPort newXport = new XPort();
 
-                                    newXport.MacAdresse[0] = ByteResultats[DernierBitDifférentDe0 - 5];
-                                    newXport.MacAdresse[1] = ByteResultats[DernierBitDifférentDe0 - 4];
-                                    newXport.MacAdresse[2] = ByteResultats[DernierBitDifférentDe0 - 3];
-                                    newXport.MacAdresse[3] = ByteResultats[DernierBitDifférentDe0 - 2];
-                                    newXport.MacAdresse[4] = ByteResultats[DernierBitDifférentDe0 - 1];
-                                    newXport.MacAdresse[5] = ByteResultats[DernierBitDifférentDe0];
+                                    newXport.MacAdresse[0] = ByteResultats[DernierOctetDifférentDe0 - 5];
+                                    newXport.MacAdresse[1] = ByteResultats[DernierOctetDifférentDe0 - 4];
+                                    newXport.MacAdresse[2] = ByteResultats[DernierOctetDifférentDe0 - 3];
+                                    newXport.MacAdresse[3] = ByteResultats[DernierOctetDifférentDe0 - 2];
+                                    newXport.MacAdresse[4] = ByteResultats[DernierOctetDifférentDe0 - 1];
+                                    newXport.MacAdresse[5] = ByteResultats[DernierOctetDifférentDe0];
                                     newXport.TypeWXPort = ByteResultats[20];
 
                                     // Units already listed by MAC are not added twice when several
@@ -126,19 +126,19 @@ namespace FenbeVex
         /// <summary>
         /// Returns the index of the last non-zero byte, or 0 when every byte from 1 on is zero.
         /// </summary>
-        private static int GetDernierBitDifférentDeZéro(byte[] tabBytes)
+        private static int GetDernierOctetDifférentDeZéro(byte[] tabBytes)
         {
-            int DernierBitDifférentDe0;
+            int DernierOctetDifférentDe0;
 
-            for (DernierBitDifférentDe0 = tabBytes.Length - 1; DernierBitDifférentDe0 > 0; DernierBitDifférentDe0--)
+            for (DernierOctetDifférentDe0 = tabBytes.Length - 1; DernierOctetDifférentDe0 > 0; DernierOctetDifférentDe0--)
             {
-                if (tabBytes[DernierBitDifférentDe0] != (byte)0)
+                if (tabBytes[DernierOctetDifférentDe0] != 0)
                 {
                     break;
                 }
             }
 
-            return DernierBitDifférentDe0;
+            return DernierOctetDifférentDe0;
 
         }
 
