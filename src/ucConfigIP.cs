@@ -353,11 +353,11 @@ namespace FenbeVex
             string data = "aaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaa";
             byte[] bmsg = Encoding.ASCII.GetBytes(data);
 
-            //x1 est incrémenté de 1 si la boucle est un succès
-            int x1 = 0;
-            int ecec = 0;
+            //reçus est incrémenté de 1 si la boucle est un succès
+            int reçus = 0;
+            int perdus = 0;
 
-            int masterServerTimeout = 6000;
+            int timeout = 6000;
 
             // Wait 6 seconds for a reply.
 
@@ -371,7 +371,7 @@ namespace FenbeVex
                 PingReply reply;
                 try
                 {
-                    reply = pingSender.Send(args[0], masterServerTimeout, bmsg, options);
+                    reply = pingSender.Send(args[0], timeout, bmsg, options);
                 }
                 catch (Exception ex)
                 {
@@ -384,7 +384,7 @@ namespace FenbeVex
                 // The reply if there is...
                 if (reply.Status == IPStatus.Success)
                 {
-                    x1++;
+                    reçus++;
                     roundTripTime = reply.RoundtripTime; // calcul du temps de reception de la réponse à l'appel
                     maxTime = roundTripTime > maxTime ? roundTripTime : maxTime; //calcul du temps de réponse le plus long
                     minTime = roundTripTime < minTime ? roundTripTime : minTime; //calcul du temps de réponse le plus court
@@ -396,19 +396,19 @@ namespace FenbeVex
                 }
                 else
                 {
-                    ecec++;
+                    perdus++;
                     Invoke(this.AddTextDelegate, new object[] { textBoxResultatPing, "Délai d'attente de la demande dépassé.\r\n" });
                 }
                 Thread.Sleep(500);
             }
 
             //Affichage des resultats de la boucle
-            float pourcentage = ((float)ecec / (float)4) * 100;
+            float pourcentage = ((float)perdus / 4) * 100;
             Invoke(this.AddTextDelegate, new object[] { textBoxResultatPing, "\r\n\r\nStatistiques Ping pour " + args[0] + ":\r\n" });
-            Invoke(this.AddTextDelegate, new object[] { textBoxResultatPing, "\tPaquets : envoyés = 4, reçus = " + x1.ToString() + ", perdus = " + ecec.ToString() + " (pertes " + pourcentage.ToString() + "%)," + "\r\n" });
+            Invoke(this.AddTextDelegate, new object[] { textBoxResultatPing, "\tPaquets : envoyés = 4, reçus = " + reçus.ToString() + ", perdus = " + perdus.ToString() + " (pertes " + pourcentage.ToString() + "%)," + "\r\n" });
 
             //Si toutes les réponses sont arrivées, calcul du temps maximum, minimum et moyen des réponses
-            if (ecec == 0)
+            if (perdus == 0)
             {
                 Invoke(this.AddTextDelegate, new object[] { textBoxResultatPing, "Durée approximative des boucles en millisecondes :" + "\r\n" });
                 Invoke(this.AddTextDelegate, new object[] { textBoxResultatPing, "\tMinimum = " + minTime.ToString() + "ms, Maximum = " + maxTime.ToString() + "ms, Moyenne = " + (totalTime / 4f).ToString() + "ms" });
@@ -476,25 +476,25 @@ namespace FenbeVex
                 string data = "aaaaaaaaaaaaaaaaaaaaaaaaaaaaaaaa";
                 byte[] bmsg = Encoding.ASCII.GetBytes(data);
 
-                int masterServerTimeout = 500;
+                int timeout = 500;
 
                 // Wait 0.5 seconds for a reply.
                 // Send the ping.
                 // The text is zero-padded, which a string address would read as octal.
-                PingReply reply = pingSender.Send(new IPAddress(textBoxDépart.Text.Split('.').Select(byte.Parse).ToArray()), masterServerTimeout, bmsg, options);
+                PingReply reply = pingSender.Send(new IPAddress(textBoxDépart.Text.Split('.').Select(byte.Parse).ToArray()), timeout, bmsg, options);
                 pingSender.Dispose();
 
                 // The reply if there is...
                 if (reply.Status == IPStatus.Success)
                 {
-                    byte[] adb = new byte[4];
+                    byte[] octetsAdresse = new byte[4];
                     // byte.Parse reads the zero-padded octets as decimal, so "010" gives 10.
-                    adb[0] = byte.Parse(textBoxDépart.Text.Split('.')[0]);
-                    adb[1] = byte.Parse(textBoxDépart.Text.Split('.')[1]);
-                    adb[2] = byte.Parse(textBoxDépart.Text.Split('.')[2]);
-                    adb[3] = byte.Parse(textBoxDépart.Text.Split('.')[3]);
+                    octetsAdresse[0] = byte.Parse(textBoxDépart.Text.Split('.')[0]);
+                    octetsAdresse[1] = byte.Parse(textBoxDépart.Text.Split('.')[1]);
+                    octetsAdresse[2] = byte.Parse(textBoxDépart.Text.Split('.')[2]);
+                    octetsAdresse[3] = byte.Parse(textBoxDépart.Text.Split('.')[3]);
 
-                    IPAddress address = new IPAddress(adb);
+                    IPAddress address = new IPAddress(octetsAdresse);
 
                     try
                     {
