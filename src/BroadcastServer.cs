@@ -185,7 +185,7 @@ namespace FenbeVex
                                             Value = ip.Address,
                                             Id = iface.Id,
                                             NetworkInterfaceType=iface.NetworkInterfaceType
-                                        }); ;
+                                        });
                                     }
                                 }
                             }

@@ -232,7 +232,7 @@ namespace FenbeVex
             // An unparsable mask falls back to /24 inside GetCIDR.
             uint cidr = GetCIDR(ipAdress, masqueSousReseau);
 
-            subnetMaskCidr = (byte)((((uint)32) - cidr));
+            subnetMaskCidr = (byte)(32 - cidr);
 
             // Any password not exactly four characters is written as four zero bytes.
             if (password.Length == 4)

@@ -68,7 +68,6 @@ namespace FenbeVex
 
                 foreach (UdpResponse response in udpResponses)
                 {
-                    Encoding.ASCII.GetString(response.Datas);
                     string datas = Encoding.ASCII.GetString(response.Datas);
                     string[] tabDatas = datas.Split('|');
 

@@ -867,7 +867,7 @@ namespace FenbeVex
                 if (this.textBoxConfigPasserelle.Text == "0.0.0.0") textBoxConfigPasserelle.Text = "";
                 // The port is stored low byte first. For example, [20]=0x11 and [21]=0x27 give
                 // 39*256+17 = 10001.
-                textBoxConfigPort.Text = (256 * (int)configUtile[21] + (int)configUtile[20]).ToString();
+                textBoxConfigPort.Text = (256 * configUtile[21] + configUtile[20]).ToString();
                 // Filled with the stored password. textBoxOldPassword_TextChanged compares the
                 // typed old password against this box.
                 textBoxMotDePasse.Text = Encoding.ASCII.GetString(xPortToConfigure.Password);
