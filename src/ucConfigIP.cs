@@ -478,24 +478,24 @@ namespace FenbeVex
 
                 int timeout = 500;
 
+                byte[] octetsAdresse = new byte[4];
+                // byte.Parse reads the zero-padded octets as decimal, so "010" gives 10, where a
+                // string address would read it as octal.
+                octetsAdresse[0] = byte.Parse(textBoxDépart.Text.Split('.')[0]);
+                octetsAdresse[1] = byte.Parse(textBoxDépart.Text.Split('.')[1]);
+                octetsAdresse[2] = byte.Parse(textBoxDépart.Text.Split('.')[2]);
+                octetsAdresse[3] = byte.Parse(textBoxDépart.Text.Split('.')[3]);
+
+                IPAddress address = new IPAddress(octetsAdresse);
+
                 // Wait 0.5 seconds for a reply.
                 // Send the ping.
-                // The text is zero-padded, which a string address would read as octal.
-                PingReply reply = pingSender.Send(new IPAddress(textBoxDépart.Text.Split('.').Select(byte.Parse).ToArray()), timeout, bmsg, options);
+                PingReply reply = pingSender.Send(address, timeout, bmsg, options);
                 pingSender.Dispose();
 
                 // The reply if there is...
                 if (reply.Status == IPStatus.Success)
                 {
-                    byte[] octetsAdresse = new byte[4];
-                    // byte.Parse reads the zero-padded octets as decimal, so "010" gives 10.
-                    octetsAdresse[0] = byte.Parse(textBoxDépart.Text.Split('.')[0]);
-                    octetsAdresse[1] = byte.Parse(textBoxDépart.Text.Split('.')[1]);
-                    octetsAdresse[2] = byte.Parse(textBoxDépart.Text.Split('.')[2]);
-                    octetsAdresse[3] = byte.Parse(textBoxDépart.Text.Split('.')[3]);
-
-                    IPAddress address = new IPAddress(octetsAdresse);
-
                     try
                     {
                         // Reverse DNS lookup. A host that answers the ping but has no name shows
